@@ -6,7 +6,6 @@ using System.Linq;
 using MySql.Data.MySqlClient;
 using MySql.Data.Types;
 using System.Drawing.Printing;
-using PdfiumViewer;
 
 namespace talleto.CalmeTec
 {

@@ -649,6 +649,14 @@ namespace talleto.CalmeTec
                 ls.Add(ds[i]);
             return ls;
         }
+        public string SerializeProgramString()
+        {
+            // The inverse of ProgramStringToList: '"' is written as '~' and an apostrophe as char 127.
+            string np = string.Join("\r\n", GetRaporLines());
+            np = np.Replace('"', '~');
+            np = np.Replace('\'', (char)127);
+            return np;
+        }
         public void CallAStringProgram(string Program)
         {
             List<string> ls = ProgramStringToList(Program);

@@ -6,7 +6,6 @@ using System.Drawing.Drawing2D;
 using System.Drawing.Printing;
 using System.Windows.Forms;
 using talleto.Properties;
-using talleto.CalmeTec.matbaa;
 
 using MySql.Data.MySqlClient;
 

@@ -253,7 +253,7 @@ namespace talleto.CalmeTec
             MainPanel.HorizontalScroll.Enabled = true;
             MainPanel.VerticalScroll.Enabled = true;
 
-            ScreenDpi = this.DeviceDpi;
+            using (Graphics g = CreateGraphics()) ScreenDpi = (int)g.DpiX;
             ScreenZoomFactor = GetScreenScaleFactor();
             ActiveGrid = PropertyGrid;
 

@@ -1,0 +1,35 @@
+#!/usr/bin/env bash
+# Starts what the program and its tests reach on this machine (see README, "Stand-ins"):
+# the outside names mapped to 127.0.0.1, a listener for the internet check, MariaDB with the
+# schema, CUPS with a PDF printer. Run as root; each step is skipped when it is already up.
+set -euo pipefail
+here=$(cd "$(dirname "$0")/.." && pwd)
+
+# Outside servers the code names: on this machine they are the stand-ins.
+grep -q "www.google.com.tr" /etc/hosts || echo "127.0.0.1 www.google.com.tr gate.whapi.cloud time.windows.com" >> /etc/hosts
+
+# Program.Main's internet check connects to www.google.com.tr:80: any listener answers it.
+if ! (exec 3<>/dev/tcp/127.0.0.1/80) 2>/dev/null; then
+  (cd /tmp && nohup python3 -m http.server 80 --bind 127.0.0.1 >/tmp/talleto-http80.log 2>&1 &)
+fi
+
+# MariaDB: database talleto_1 and user talleto/talleto, as the README's start arguments say.
+if ! mysqladmin ping >/dev/null 2>&1; then
+  mkdir -p /run/mysqld && chown mysql:mysql /run/mysqld
+  (nohup mysqld_safe >/tmp/talleto-mysqld.log 2>&1 &)
+  for i in $(seq 60); do mysqladmin ping >/dev/null 2>&1 && break; sleep 1; done
+fi
+mysql -e "CREATE DATABASE IF NOT EXISTS talleto_1 CHARACTER SET utf8mb4;
+  CREATE USER IF NOT EXISTS 'talleto'@'localhost' IDENTIFIED BY 'talleto';
+  CREATE USER IF NOT EXISTS 'talleto'@'127.0.0.1' IDENTIFIED BY 'talleto';
+  GRANT ALL ON talleto_1.* TO 'talleto'@'localhost';
+  GRANT ALL ON talleto_1.* TO 'talleto'@'127.0.0.1';"
+mysql talleto_1 < "$here/db/schema.sql"
+
+# CUPS with a PDF queue: the printer stand-in. PDFs land in /root/PDF (cups-pdf's Out setting).
+if ! lpstat -r >/dev/null 2>&1 || lpstat -r | grep -q "not running"; then
+  (cupsd >/tmp/talleto-cupsd.log 2>&1 || true)
+  for i in $(seq 30); do lpstat -r 2>/dev/null | grep -q "is running" && break; sleep 1; done
+fi
+lpstat -p PDF >/dev/null 2>&1 || lpadmin -p PDF -v cups-pdf:/ -E -m lsb/usr/cups-pdf/CUPS-PDF_opt.ppd
+lpadmin -d PDF

@@ -1,0 +1,61 @@
+using System;
+using System.Globalization;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using talleto;
+using talleto.CalmeTec;
+
+namespace talleto.Tests
+{
+    /// <summary>
+    /// Starts the program's pieces as Program.Main does, and reaches printedit's private members.
+    /// </summary>
+    static class Helpers
+    {
+        public static void Session()
+        {
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("tr-TR");
+            Thread.CurrentThread.CurrentUICulture = new CultureInfo("tr-TR");
+            MainForm.SInf.SessionCustID = 1;
+            MainForm.SInf.SessionCustKullanici = "talleto";
+            MainForm.SInf.SessionCustSifre = "talleto";
+            MainForm.SInf.SessionCustHost = "127.0.0.1";
+            MainForm.SInf.SessionUserKullanici = "deneme";
+            MainForm.DBPretext = "talleto_";
+        }
+
+        /// <summary>MainForm's "Rapor Tasarım" menu entry, clicked.</summary>
+        public static printedit OpenDesigner()
+        {
+            Session();
+            MainForm mf = new MainForm();
+            mf.MainMenuStrip.Items[0].PerformClick();
+            return Find<printedit>(mf);
+        }
+
+        public static T Find<T>(Control c) where T : Control
+        {
+            foreach (Control x in c.Controls)
+            {
+                if (x is T t) return t;
+                T r = Find<T>(x);
+                if (r != null) return r;
+            }
+            return null;
+        }
+
+        const BindingFlags All = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
+
+        public static T Get<T>(object o, string name) => (T)o.GetType().GetField(name, All).GetValue(o);
+
+        public static object Call(object o, string name, params object[] args)
+        {
+            MethodInfo m = o.GetType().GetMethods(All).First(x => x.Name == name && x.GetParameters().Length == args.Length);
+            return m.Invoke(o, args);
+        }
+
+        public static void Click(object o, string handler) => Call(o, handler, null, EventArgs.Empty);
+    }
+}
