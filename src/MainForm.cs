@@ -24,6 +24,7 @@ namespace talleto
         {
             Name = "MainForm";
             Text = "Kullanıcı : " + SInf.SessionUserKullanici + "   Müşteri : " + SInf.SessionCustKullanici;
+            Bounds = Screen.PrimaryScreen.WorkingArea;
             WindowState = FormWindowState.Maximized;
             FormPanel.Dock = DockStyle.Fill;
             AnaMenu.Items.Add("Rapor Tasarım", null, RaporTasarim_Click);
