@@ -46,6 +46,23 @@ namespace talleto.Tests
             return null;
         }
 
+
+        /// <summary>Adds a band as the "Band" menu's item does; returns it.</summary>
+        public static Panel AddBand(printedit pe, string tur)
+        {
+            Call(pe, "FormMenuItemClick", new ToolStripMenuItem(tur), EventArgs.Empty);
+            return (Panel)Get<Panel>(pe, "Rapor").Controls["Band" + (pe.PanelTur.IndexOf(tur) + 1)];
+        }
+
+        /// <summary>Places an item of a kind (Metin, Sistem, Veri, Line) with a click on the band.</summary>
+        public static Label AddItem(printedit pe, Control band, string kind, int x, int y)
+        {
+            pe.SelectedItem = kind;
+            Call(pe, band is Panel && band.Name == "Rapor" ? "Rapor_MouseDown" : "PanelMouseDown",
+                band, new MouseEventArgs(MouseButtons.Left, 1, x, y, 0));
+            return (Label)Get<ACtrlChangedClass>(pe, "ActiveComponent").ACtrl;
+        }
+
         const BindingFlags All = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
 
         public static T Get<T>(object o, string name) => (T)o.GetType().GetField(name, All).GetValue(o);
