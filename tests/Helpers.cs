@@ -63,6 +63,35 @@ namespace talleto.Tests
             return (Label)Get<ACtrlChangedClass>(pe, "ActiveComponent").ACtrl;
         }
 
+
+        /// <summary>
+        /// Answers the modal windows a job opens: Act gets each new form of type T; any other new
+        /// form (a MessageBox) is closed and its text kept in Messages.
+        /// </summary>
+        public sealed class Answerer<T> : IDisposable where T : Form
+        {
+            public System.Collections.Generic.List<string> Messages = new System.Collections.Generic.List<string>();
+            readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer() { Interval = 100 };
+            readonly System.Collections.Generic.HashSet<Form> seen = new System.Collections.Generic.HashSet<Form>();
+
+            public Answerer(Action<T> act)
+            {
+                foreach (Form f in Application.OpenForms) seen.Add(f);
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    {
+                        if (!f.Visible || !seen.Add(f)) continue;
+                        if (f is T t) act(t);
+                        else { Messages.Add(string.Join(" ", f.GetType().GetFields(All).Where(x => x.FieldType == typeof(string)).Select(x => x.GetValue(f)))); f.Close(); seen.Remove(f); }
+                    }
+                };
+                timer.Start();
+            }
+
+            public void Dispose() => timer.Dispose();
+        }
+
         const BindingFlags All = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
 
         public static T Get<T>(object o, string name) => (T)o.GetType().GetField(name, All).GetValue(o);
