@@ -33,3 +33,9 @@ if ! lpstat -r >/dev/null 2>&1 || lpstat -r | grep -q "not running"; then
 fi
 lpstat -p PDF >/dev/null 2>&1 || lpadmin -p PDF -v cups-pdf:/ -E -m lsb/usr/cups-pdf/CUPS-PDF_opt.ppd
 lpadmin -d PDF
+
+# SMTP stand-in (stubs/smtp): account gonderen@talleto.test / posta123, mails in /tmp/talleto-mail.
+if ! (exec 3<>/dev/tcp/127.0.0.1/587) 2>/dev/null; then
+  (nohup /usr/bin/python3 "$here/stubs/smtp/smtp_stub.py" >/tmp/talleto-smtp.log 2>&1 &)
+  for i in $(seq 20); do (exec 3<>/dev/tcp/127.0.0.1/587) 2>/dev/null && break; sleep 0.5; done
+fi
