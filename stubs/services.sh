@@ -39,3 +39,9 @@ if ! (exec 3<>/dev/tcp/127.0.0.1/587) 2>/dev/null; then
   (nohup /usr/bin/python3 "$here/stubs/smtp/smtp_stub.py" >/tmp/talleto-smtp.log 2>&1 &)
   for i in $(seq 20); do (exec 3<>/dev/tcp/127.0.0.1/587) 2>/dev/null && break; sleep 0.5; done
 fi
+
+# SMS provider stand-in (stubs/sms): account smsuser / sms123 / FIRMA1, messages in /tmp/talleto-sms.
+if ! (exec 3<>/dev/tcp/127.0.0.1/8091) 2>/dev/null; then
+  (nohup /usr/bin/python3 "$here/stubs/sms/sms_stub.py" >/tmp/talleto-sms.log 2>&1 &)
+  for i in $(seq 20); do (exec 3<>/dev/tcp/127.0.0.1/8091) 2>/dev/null && break; sleep 0.5; done
+fi

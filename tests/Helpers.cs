@@ -66,7 +66,7 @@ namespace talleto.Tests
 
         /// <summary>
         /// Answers the modal windows a job opens: Act gets each new form of type T; any other new
-        /// form (a MessageBox) is closed and its text kept in Messages.
+        /// form (a MessageBox) is closed. The texts of all are kept in Messages.
         /// </summary>
         public sealed class Answerer<T> : IDisposable where T : Form
         {
@@ -82,8 +82,9 @@ namespace talleto.Tests
                     foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                     {
                         if (!f.Visible || !seen.Add(f)) continue;
+                        Messages.Add(string.Join(" ", f.GetType().GetFields(All).Where(x => x.FieldType == typeof(string)).Select(x => x.GetValue(f))));
                         if (f is T t) act(t);
-                        else { Messages.Add(string.Join(" ", f.GetType().GetFields(All).Where(x => x.FieldType == typeof(string)).Select(x => x.GetValue(f)))); f.Close(); seen.Remove(f); }
+                        else { f.Close(); seen.Remove(f); }
                     }
                 };
                 timer.Start();
