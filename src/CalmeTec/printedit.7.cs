@@ -346,12 +346,5 @@ namespace talleto.CalmeTec
                 ChangeSelectedItems(l => l.Top += mmToPixel(v), true);
         }
         #endregion
-
-        private void printDocument1_BeginPrint(object sender, PrintEventArgs e)
-        {
-        }
-        private void printDocument1_PrintPage(object sender, PrintPageEventArgs e)
-        {
-        }
     }
 }
