@@ -45,3 +45,28 @@ if ! (exec 3<>/dev/tcp/127.0.0.1/8091) 2>/dev/null; then
   (nohup /usr/bin/python3 "$here/stubs/sms/sms_stub.py" >/tmp/talleto-sms.log 2>&1 &)
   for i in $(seq 20); do (exec 3<>/dev/tcp/127.0.0.1/8091) 2>/dev/null && break; sleep 0.5; done
 fi
+
+# WhatsApp stand-in (stubs/whapi): HTTPS for gate.whapi.cloud with a certificate from a local
+# authority made here and added to the machine's and Mono's trust stores. Token whapi-deneme.
+certs=/etc/talleto-stubs
+if [ ! -f "$certs/whapi.crt" ]; then
+  mkdir -p "$certs"
+  openssl req -x509 -newkey rsa:2048 -nodes -days 3650 -subj "/CN=Talleto Stub CA" \
+    -keyout "$certs/ca.key" -out "$certs/ca.crt" 2>/dev/null
+  openssl req -newkey rsa:2048 -nodes -subj "/CN=gate.whapi.cloud" \
+    -keyout "$certs/whapi.key" -out "$certs/whapi.csr" 2>/dev/null
+  printf "subjectAltName=DNS:gate.whapi.cloud\nextendedKeyUsage=serverAuth\n" > "$certs/ext.cnf"
+  openssl x509 -req -in "$certs/whapi.csr" -CA "$certs/ca.crt" -CAkey "$certs/ca.key" -CAcreateserial \
+    -days 3650 -extfile "$certs/ext.cnf" -out "$certs/whapi.crt" 2>/dev/null
+  cp "$certs/ca.crt" /usr/local/share/ca-certificates/talleto-stub-ca.crt
+  update-ca-certificates >/dev/null 2>&1
+  cert-sync --quiet /etc/ssl/certs/ca-certificates.crt >/dev/null 2>&1 || true
+fi
+if ! (exec 3<>/dev/tcp/127.0.0.1/443) 2>/dev/null; then
+  (nohup /usr/bin/python3 "$here/stubs/whapi/whapi_stub.py" --cert "$certs/whapi.crt" --key "$certs/whapi.key" \
+    >/tmp/talleto-whapi.log 2>&1 &)
+  for i in $(seq 20); do (exec 3<>/dev/tcp/127.0.0.1/443) 2>/dev/null && break; sleep 0.5; done
+fi
+
+# Network time (time.windows.com): chrony serving this machine's clock, without setting it.
+[ -f /run/talleto-chronyd.pid ] && kill -0 "$(cat /run/talleto-chronyd.pid)" 2>/dev/null || chronyd -x -f "$here/stubs/time/chrony.conf"
