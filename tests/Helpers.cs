@@ -16,8 +16,12 @@ namespace talleto.Tests
     {
         public static void Session()
         {
-            Thread.CurrentThread.CurrentCulture = new CultureInfo("tr-TR");
-            Thread.CurrentThread.CurrentUICulture = new CultureInfo("tr-TR");
+            // Windows' tr-TR writes days with two digits, as the code cuts dates by position;
+            // Mono's short date is d.MM.yyyy.
+            CultureInfo tr = new CultureInfo("tr-TR");
+            tr.DateTimeFormat.ShortDatePattern = "dd.MM.yyyy";
+            Thread.CurrentThread.CurrentCulture = tr;
+            Thread.CurrentThread.CurrentUICulture = tr;
             MainForm.SInf.SessionCustID = 1;
             MainForm.SInf.SessionCustKullanici = "talleto";
             MainForm.SInf.SessionCustSifre = "talleto";

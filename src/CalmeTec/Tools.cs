@@ -334,8 +334,9 @@ namespace talleto.CalmeTec
             {
                 int Start = (strSource.IndexOf(strStart, 0) + strStart.Length);
                 int End = strSource.IndexOf(strEnd, Start);
-                if (End >= 0)
-                    EndPos = End + strEnd.Length;
+                if (End < 0)
+                    return "";
+                EndPos = End + strEnd.Length;
                 return strSource.Substring(Start, End - Start);
             }
             else
@@ -1182,7 +1183,7 @@ namespace talleto.CalmeTec
                     if (A.Count() > 1)
                     {
                         for (int j = 0; j < Grv.Columns.Count; j++)
-                            if (Grv.Columns[j].HeaderText == A[0])
+                            if (Grv.Columns[j].Name == A[0])
                             {
                                 try
                                 {

@@ -414,6 +414,8 @@ namespace talleto.CalmeTec
                 if (Tv.n == 3) GetLex(s, ref Tv.n, ref Tv.c);
             }
 
+            // Tv is shared with the bracketed term GetSingleOp parses, which resets its neg.
+            bool neg = Tv.neg;
             nop = GetSingleOp(s);
 
             while ((Tv.n >= 5) && (Tv.n <= 6))
@@ -431,7 +433,7 @@ namespace talleto.CalmeTec
                 nop = Tsr;
             }
 
-            if (Tv.neg)
+            if (neg)
             {
                 Array.Resize(ref tree, tree.Count() + 1);
                 Tsr = tree.Count() - 1;
@@ -530,6 +532,7 @@ namespace talleto.CalmeTec
         public double FormulHesapla(string Formul, bool Debug)
         {
             // All parser state is reset for each call.
+            tree = new TTree[] { };
             Err = false;
             Prevlex = 0;
             Curlex = 0;
