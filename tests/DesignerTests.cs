@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using talleto.CalmeTec;
 using Xunit;
@@ -92,6 +93,9 @@ namespace talleto.Tests
             pme.Metin.SelectionStart = 8;
             pme.InsertNode(pme.Nodes.Nodes[1].Nodes[0]);
             Assert.Equal("Toplam: Sistem[" + pe.Sistems[0] + "]", pme.Metin.Text);
+            pme.Metin.SelectionStart = 0;
+            pme.InsertNode(pme.Nodes.Nodes[0].Nodes.Cast<TreeNode>().First(n => n.Text.StartsWith(a.Name + "[")));
+            Assert.StartsWith(a.Name + "Toplam: ", pme.Metin.Text);
         }
 
         [Fact]

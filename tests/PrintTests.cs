@@ -127,6 +127,19 @@ namespace talleto.Tests
         }
 
         [Fact]
+        public void TestButtonPreviewsAndLeavesTheDocumentForPrinting()
+        {
+            printedit pe = Loaded(Design(false), 5);
+            PrintDocument doc = Helpers.Get<PrintDocument>(pe, "printDocument1");
+            for (int i = 0; i < 2; i++)
+                using (new Helpers.Answerer<PrintPreviewDialog>(f => { f.Refresh(); f.Close(); }))
+                {
+                    Helpers.Click(pe, "button12_Click");   // Test
+                    Assert.False(doc.PrintController.IsPreview);
+                }
+        }
+
+        [Fact]
         public void MutualReferencePrintsNothing()
         {
             List<string> lines = Design(false);

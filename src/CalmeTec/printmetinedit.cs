@@ -53,8 +53,9 @@ namespace talleto.CalmeTec
         {
             Nodes.Nodes.Clear();
             TreeNode n = AddGroup("Bileşenler");
+            // Shown as Name[value]; the name alone is what a text refers to.
             foreach (string v in pe.GetCurrentVariables())
-                n.Nodes.Add(v);
+                n.Nodes.Add(v).Tag = v.Split(pe.LBracket)[0];
 
             n = AddGroup(pe.SistemName);
             foreach (string s in pe.Sistems)
@@ -90,9 +91,10 @@ namespace talleto.CalmeTec
         {
             if (Node == null || Node.Nodes.Count > 0)
                 return;
+            string s = Node.Tag as string ?? Node.Text;
             int p = Metin.SelectionStart;
-            Metin.Text = Metin.Text.Insert(p, Node.Text);
-            Metin.SelectionStart = p + Node.Text.Length;
+            Metin.Text = Metin.Text.Insert(p, s);
+            Metin.SelectionStart = p + s.Length;
             Metin.Focus();
         }
 
