@@ -95,6 +95,8 @@ namespace talleto.Tests
             string modul = "Test" + Guid.NewGuid().ToString("N").Substring(0, 8);
             printedit pe = Design(modul);
             SaveAs(pe, "Fatura");
+            // A refusal's MessageBox opens inside the inner Answerer's tick, which Mono does not
+            // run again until it returns: this second Answerer closes it and keeps its text.
             var ans = new Helpers.Answerer<printeditfile>(f => { });
             SaveAs(pe, "Fatura", ans);
             SaveAs(pe, "  ", ans);
