@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using talleto.CalmeTec;
 
@@ -35,7 +36,8 @@ namespace talleto
 
         private void RaporTasarim_Click(object sender, EventArgs e)
         {
-            printedit pe = (printedit)Stl.CheckControlForForm(FormPanel, "Rapor Tasarım");
+            // The designer's title changes with its design's name, so it is found by its type.
+            printedit pe = FormPanel.Controls.OfType<printedit>().FirstOrDefault();
             if (pe == null)
             {
                 pe = new printedit();

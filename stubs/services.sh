@@ -26,12 +26,14 @@ mysql -e "CREATE DATABASE IF NOT EXISTS talleto_1 CHARACTER SET utf8mb4;
   GRANT ALL ON talleto_1.* TO 'talleto'@'127.0.0.1';"
 mysql talleto_1 < "$here/db/schema.sql"
 
-# CUPS with a PDF queue: the printer stand-in. PDFs land in /root/PDF (cups-pdf's Out setting).
+# CUPS with PDF queues: the printer stand-in. PDFs land in /root/PDF (cups-pdf's Out setting).
 if ! lpstat -r >/dev/null 2>&1 || lpstat -r | grep -q "not running"; then
   (cupsd >/tmp/talleto-cupsd.log 2>&1 || true)
   for i in $(seq 30); do lpstat -r 2>/dev/null | grep -q "is running" && break; sleep 1; done
 fi
 lpstat -p PDF >/dev/null 2>&1 || lpadmin -p PDF -v cups-pdf:/ -E -m lsb/usr/cups-pdf/CUPS-PDF_opt.ppd
+# A second queue, for choosing a printer in the print dialog.
+lpstat -p PDF2 >/dev/null 2>&1 || lpadmin -p PDF2 -v cups-pdf:/ -E -m lsb/usr/cups-pdf/CUPS-PDF_opt.ppd
 lpadmin -d PDF
 
 # SMTP stand-in (stubs/smtp): account gonderen@talleto.test / posta123, mails in /tmp/talleto-mail.

@@ -1,4 +1,7 @@
+using System;
 using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using talleto.CalmeTec;
@@ -104,6 +107,85 @@ namespace talleto.Tests
             printedit pe = Helpers.OpenDesigner();
             Helpers.Click(pe, "button13_Click");
             Assert.True(pe.IsDisposed || !pe.Visible);
+        }
+        /// <summary>Answers a file or colour dialog of Mono's (its owner set as given), closes any other window.</summary>
+        static void Answer(Form f, Action<CommonDialog> set)
+        {
+            if (f.GetType().Name != "DialogForm") { f.Close(); return; }
+            CommonDialog d = Helpers.Get<CommonDialog>(f, "owner");
+            set(d);
+            f.Controls.OfType<Button>().First(x => x.Text == "OK" || x.Text == "Save" || x.Text == "Open").PerformClick();
+        }
+
+        static void AnswerFile(Form f, string file) =>
+            Answer(f, d => ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(d)).Text = file);
+
+        [Fact]
+        public void SaveKeyWritesAFileTheLoadKeyReadsBack()
+        {
+            printedit pe = TwoMetinSelected(out Label a, out Label b);
+            List<string> lines = (List<string>)Helpers.Call(pe, "GetRaporLines");
+            string file = Path.Combine(Path.GetTempPath(), "tasarim-" + Guid.NewGuid().ToString("N") + ".txt");
+            using (new Helpers.Answerer<Form>(f => AnswerFile(f, file)))
+                Helpers.Call(pe, "printedit_KeyDown", pe, new KeyEventArgs(Keys.Control | Keys.Alt | Keys.S));
+            Assert.True(File.Exists(file));
+
+            printedit other = Helpers.OpenDesigner();
+            using (new Helpers.Answerer<Form>(f => AnswerFile(f, file)))   // "Encode yapılsınmı?": Hayır
+                Helpers.Call(other, "printedit_KeyDown", other, new KeyEventArgs(Keys.Alt | Keys.L));
+            Assert.Equal(lines, (List<string>)Helpers.Call(other, "GetRaporLines"));
+        }
+
+        [Fact]
+        public void BlokColoursAreNamedSoTheGridF1AndASaveKeepThem()
+        {
+            printedit pe = TwoMetinSelected(out Label a, out Label b);
+            using (new Helpers.Answerer<Form>(f => Answer(f, d => ((ColorDialog)d).Color = Color.FromArgb(250, 5, 5))))
+            {
+                Helpers.Click(pe, "toolStripMenuItem20_Click");   // Arka Plan Rengini Değiştir
+                Helpers.Click(pe, "toolStripMenuItem22_Click");   // Yazı Rengini Değiştir
+            }
+            DataGridView grid = Helpers.Get<DataGridView>(pe, "PropertyGrid");
+            Assert.Equal("Red", grid.Rows[9].Cells[1].Value);
+            Assert.Equal("Red", grid.Rows[10].Cells[1].Value);
+            Helpers.Call(pe, "printedit_KeyDown", pe, new KeyEventArgs(Keys.F1));
+            Assert.Equal(Color.Red, b.BackColor);
+
+            printedit other = Helpers.OpenDesigner();
+            Helpers.Call(other, "SetRaporLines", Helpers.Call(pe, "GetRaporLines"));
+            Label la = (Label)Helpers.Get<Panel>(other, "Rapor").Controls.Find(a.Name, true).Single();
+            Assert.Equal(Color.Red, la.BackColor);
+            Assert.Equal(Color.Red, la.ForeColor);
+        }
+
+        [Fact]
+        public void EqualisingSizesKeepsALinesThickness()
+        {
+            printedit pe = Helpers.OpenDesigner();
+            Panel band = Helpers.AddBand(pe, "Liste");
+            Label line = Helpers.AddItem(pe, band, pe.CizgiName, 200, 30);
+            Label m = Helpers.AddItem(pe, band, pe.MetinName, 10, 5);
+            Helpers.Click(pe, "toolStripMenuItem34_Click");   // the text item last placed comes first
+            Assert.Same(m, Helpers.Get<List<Control>>(pe, "selectedControls")[0]);
+            int thickness = line.Height;
+            Helpers.Click(pe, "toolStripMenuItem19_Click");   // Yükseklik Eşitle
+            Helpers.Click(pe, "toolStripMenuItem18_Click");   // Genişlik Eşitle
+            Assert.Equal(thickness, line.Height);
+            Assert.Equal(m.Width, line.Width);
+        }
+
+        [Fact]
+        public void MenuBringsBackTheOpenDesignerAfterItsTitleChanged()
+        {
+            Helpers.Session();
+            MainForm mf = new MainForm();
+            mf.MainMenuStrip.Items[0].PerformClick();
+            printedit pe = Helpers.Find<printedit>(mf);
+            Helpers.Get<ToolStripTextBox>(pe, "toolStripTextBox1").Text = "Fatura";
+            Helpers.Click(pe, "toolStripMenuItem28_Click_1");   // Dosya İsmini Değiştir, as a save does
+            Assert.NotEqual("Rapor Tasarım", pe.Text);
+            mf.MainMenuStrip.Items[0].PerformClick();
+            Assert.Same(pe, Helpers.Get<Panel>(mf, "FormPanel").Controls.OfType<printedit>().Single());
         }
     }
 }

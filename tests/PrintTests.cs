@@ -152,5 +152,26 @@ namespace talleto.Tests
                 Assert.Contains(a.Messages, m => m.Contains("karşılıklı referans"));
             }
         }
+        static int JobsOn(string printer)
+        {
+            Process p = Process.Start(new ProcessStartInfo("lpstat", "-W all -o " + printer) { RedirectStandardOutput = true, UseShellExecute = false });
+            string text = p.StandardOutput.ReadToEnd();
+            p.WaitForExit();
+            return text.Split('\n').Count(l => l.StartsWith(printer + "-"));
+        }
+
+        [Fact]
+        public void PrinterChosenInTheDialogGetsTheJob()
+        {
+            printedit pe = Loaded(Design(false), 5);
+            int before = JobsOn("PDF2");
+            using (new Helpers.Answerer<Form>(f =>
+            {
+                Helpers.Find<ComboBox>(f).SelectedItem = "PDF2";
+                f.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick();
+            }))
+                pe.Printing();
+            Assert.Equal(before + 1, JobsOn("PDF2"));
+        }
     }
 }

@@ -695,9 +695,8 @@ namespace talleto.CalmeTec
                 GetValuesFromPropertyGrid(PropertyGrid, ActiveComponent.ACtrl);
             }
 
-            // 76 is Keys.L: Alt+L loads a layout from a text file, asking whether to read it as
-            // ISO-8859-9.
-            if (e.Alt && e.KeyValue == 76)
+            // Alt+L loads a layout from a text file, asking whether to read it as ISO-8859-9.
+            if (e.Alt && e.KeyCode == Keys.L)
             {
                 bool encode = false;
                 string FileName = string.Empty;
@@ -710,7 +709,7 @@ namespace talleto.CalmeTec
                 }
             }
 
-            if (e.Control && e.Alt && e.KeyValue == 83)
+            if (e.Control && e.Alt && e.KeyCode == Keys.S)
             {
                 // ctrl+alt+S
                 CallAndSaveForm();
@@ -999,6 +998,7 @@ namespace talleto.CalmeTec
 
                     using (PrintDialog pd = new PrintDialog())
                     {
+                        pd.Document = printDocument1;
                         if (pd.ShowDialog() == DialogResult.OK)
                         {
                             printDocument1.Print();

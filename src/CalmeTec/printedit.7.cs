@@ -145,12 +145,12 @@ namespace talleto.CalmeTec
 
         private void toolStripMenuItem18_Click(object sender, EventArgs e)
         {
-            if (selectedControls.Count > 0) { int w = selectedControls[0].Width; ChangeSelectedItems(l => l.Width = w, true); }
+            if (selectedControls.Count > 0) { int w = selectedControls[0].Width; ChangeSelectedItems(l => { if (!IsLineItem(l) || l.AccessibleName != DikeyT) l.Width = w; }, true); }
         }
 
         private void toolStripMenuItem19_Click(object sender, EventArgs e)
         {
-            if (selectedControls.Count > 0) { int h = selectedControls[0].Height; ChangeSelectedItems(l => l.Height = h, true); }
+            if (selectedControls.Count > 0) { int h = selectedControls[0].Height; ChangeSelectedItems(l => { if (!IsLineItem(l) || l.AccessibleName == DikeyT) l.Height = h; }, true); }
         }
 
         /// <summary>
@@ -207,12 +207,31 @@ namespace talleto.CalmeTec
             ChangeSelectedItems(l => { }, true);
         }
 
+        /// <summary>
+        /// The named colour equal to C, else the nearest: the property grid and the saved design
+        /// keep colours by name (GetSystemColors, Color.FromName).
+        /// </summary>
+        private Color GetNamedColor(Color C)
+        {
+            DataGridViewComboBoxCell cb = new DataGridViewComboBoxCell();
+            GetSystemColors(cb);
+            Color res = C;
+            double best = double.MaxValue;
+            foreach (string n in cb.Items)
+            {
+                Color k = Color.FromName(n);
+                double d = Math.Pow(k.A - C.A, 2) + Math.Pow(k.R - C.R, 2) + Math.Pow(k.G - C.G, 2) + Math.Pow(k.B - C.B, 2);
+                if (d < best) { best = d; res = k; }
+            }
+            return res;
+        }
+
         private void toolStripMenuItem22_Click(object sender, EventArgs e)
         {
             ColorDialog cd = new ColorDialog();
             // A line has one colour, its BackColor.
             if (selectedControls.Count > 0 && cd.ShowDialog() == DialogResult.OK)
-                ChangeSelectedItems(l => { if (IsLineItem(l)) l.BackColor = cd.Color; else l.ForeColor = cd.Color; }, true);
+                ChangeSelectedItems(l => { if (IsLineItem(l)) l.BackColor = GetNamedColor(cd.Color); else l.ForeColor = GetNamedColor(cd.Color); }, true);
             cd.Dispose();
         }
 
@@ -220,7 +239,7 @@ namespace talleto.CalmeTec
         {
             ColorDialog cd = new ColorDialog();
             if (selectedControls.Count > 0 && cd.ShowDialog() == DialogResult.OK)
-                ChangeSelectedItems(l => l.BackColor = cd.Color, true);
+                ChangeSelectedItems(l => l.BackColor = GetNamedColor(cd.Color), true);
             cd.Dispose();
         }
 
