@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Drawing;
+using System.Linq;
 using talleto.CalmeTec;
 using Xunit;
 
@@ -55,12 +56,42 @@ namespace talleto.Tests
             Assert.Equal("", ocr.GetTextFromImage(null));
         }
 
-        [Fact]
-        public void DeskewImageGivesAnImageOfTheSameSize()
+        // Two lines of text turned 3°, as a scanned page may lie.
+        static Bitmap Askew()
         {
-            Bitmap img = Drawn();
-            Image d = new OCRFuncs().DeskewImage(img);
-            Assert.Equal(img.Size, d.Size);
+            Bitmap b = new Bitmap(1200, 450);
+            using (Graphics g = Graphics.FromImage(b))
+            using (Font f = new Font(FontFamily.GenericSansSerif, 48))
+            {
+                g.Clear(Color.White);
+                g.RotateTransform(3);
+                g.DrawString("FATURA NO 12345", f, Brushes.Black, 60, 60);
+                g.DrawString("Tarih 14.12.2026", f, Brushes.Black, 60, 180);
+            }
+            return b;
+        }
+
+        // How far the top of the first line's last word lies below its first word's, in pixels.
+        static int Tilt(Image img)
+        {
+            List<string> words = new OCRFuncs().ParaliseImage(img);
+            int Top(string w) => int.Parse(w.Substring(w.IndexOf('[') + 1).TrimEnd(']').Split(',')[1]);
+            return Top(words.First(w => w.StartsWith("12345"))) - Top(words.First(w => w.StartsWith("FATURA")));
+        }
+
+        [Fact]
+        public void DeskewImageLevelsTheTextLines()
+        {
+            Bitmap img = Askew();
+            Assert.InRange(Tilt(img), 14, 28);   // about 7 pixels a degree
+            OCRFuncs ocr = new OCRFuncs();
+            for (int i = 0; i < 2; i++)   // twice in a run: deskew.png is written anew each time
+            {
+                Image d = ocr.DeskewImage(img);
+                Assert.NotSame(img, d);
+                Assert.Equal(img.Size, d.Size);
+                Assert.InRange(Tilt(d), -6, 6);
+            }
         }
     }
 }

@@ -204,14 +204,11 @@ namespace talleto.CalmeTec
                 // normally.
                 System.IO.File.Delete(tempOCRImgPath);
 
-                Tesseract.Pix image = Tesseract.Pix.LoadFromMemory(Grp.imgToByteArray(imaj, ImageFormat.Png));
-                // The result of Deskew is discarded and the Pix is not disposed, so the saved file
-                // holds the image as loaded.
-                image.Deskew();
-                image.Save(tempOCRImgPath, Tesseract.ImageFormat.Png);
-                // Image.FromFile keeps deskew.png locked while the returned image lives, so a
-                // later call's Delete throws and that call returns the input image.
-                imgret = Image.FromFile(tempOCRImgPath);
+                using (Tesseract.Pix image = Tesseract.Pix.LoadFromMemory(Grp.imgToByteArray(imaj, ImageFormat.Png)))
+                using (Tesseract.Pix deskewed = image.Deskew())
+                    deskewed.Save(tempOCRImgPath, Tesseract.ImageFormat.Png);
+                // Read from its bytes, so deskew.png is not kept locked for the next call.
+                imgret = Image.FromStream(new System.IO.MemoryStream(System.IO.File.ReadAllBytes(tempOCRImgPath)));
             }
             catch { imgret = imaj; }
             return imgret;
