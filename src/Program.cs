@@ -1,6 +1,8 @@
 using talleto.CalmeTec;
 using System;
+using System.Globalization;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 
 namespace talleto
@@ -13,6 +15,7 @@ namespace talleto
         [STAThread]
         static void Main(string[] Params)
         {
+            SetCulture();
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             Application.EnableVisualStyles();
@@ -39,6 +42,18 @@ namespace talleto
                 MainForm.AdminUN = Params[11];
                 Application.Run(new MainForm());
             }
+        }
+
+        /// <summary>
+        /// The Turkish culture with two-digit days (dd.MM.yyyy), as the code cuts dates by position:
+        /// for this thread and every thread started after it.
+        /// </summary>
+        internal static void SetCulture()
+        {
+            CultureInfo tr = new CultureInfo("tr-TR");
+            tr.DateTimeFormat.ShortDatePattern = "dd.MM.yyyy";
+            Thread.CurrentThread.CurrentCulture = CultureInfo.DefaultThreadCurrentCulture = tr;
+            Thread.CurrentThread.CurrentUICulture = CultureInfo.DefaultThreadCurrentUICulture = tr;
         }
     }
 }

@@ -8,8 +8,12 @@ using Xunit;
 namespace talleto.Tests
 {
     /// <summary>Tools.SendEmail against the SMTP stand-in (stubs/smtp) that .ci/run starts.</summary>
-    public class EmailTests
+    public class EmailTests : IDisposable
     {
+        readonly Helpers.KeptRows kept = new Helpers.KeptRows("epostaayar");
+
+        public void Dispose() => kept.Dispose();
+
         const string MailDir = "/tmp/talleto-mail";
         const string DB = "talleto_1";
 

@@ -173,6 +173,34 @@ namespace talleto.Tests
         }
 
         [Fact]
+        public void OneDigitDaysKeepTwoDigitsInTheProgramsCulture()
+        {
+            Tools t = new Tools();
+            DateTime d = new DateTime(2026, 12, 5, 10, 0, 0);
+            Assert.Equal("2026-12-05", t.ConvertToMySqlDate(d.ToString()));
+            Assert.Equal("05.12.2026", t.StrToDateStr(d.ToString()));
+            Assert.Equal("05.12.2026", t.GetDatePartOfDateTime(d.ToString()));
+            Assert.Equal("05.12.2026", t.GetFormattedDate(d.ToString()));
+            Assert.Equal("05/12/2026", t.ChangeToSlantDate(d.ToString()));
+            Assert.Equal("05.12.2026", t.GetGridCellDate(new DataGridViewTextBoxCell() { Value = d }));
+        }
+
+        [Fact]
+        public void SortedPlaceSecondsAndEmptyDates()
+        {
+            Tools t = new Tools();
+            DataGridView g = new DataGridView() { AllowUserToAddRows = false };
+            g.Columns.Add("Adi", "Adi");
+            foreach (string v in new[] { "A", "C", "E", "G" }) g.Rows.Add(v);
+            using (new Helpers.Answerer<Form>(f => f.Close()))   // its "x=" messages
+                Assert.Equal(new[] { 0, 1, 2, 3, 4 }, new[] { "A", "B", "E", "F", "H" }.Select(v => t.FindDataGridViewSortedPlace(g, "Adi", v)).ToArray());
+            Assert.False(t.ValidateLongTime("10:20:75"));
+            string f = "";
+            t.AddSqlDate(ref f, "Tarih", "05.03.2024", " <= ");
+            Assert.Equal("(Tarih IS NULL OR Tarih <= '2024-03-05')", f);
+        }
+
+        [Fact]
         public void KillProcessEndsProcessesOfThatName()
         {
             string exe = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "tlsleep");

@@ -1,9 +1,9 @@
 using System;
-using System.Globalization;
+using System.Data;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
+using MySql.Data.MySqlClient;
 using talleto;
 using talleto.CalmeTec;
 
@@ -16,12 +16,8 @@ namespace talleto.Tests
     {
         public static void Session()
         {
-            // Windows' tr-TR writes days with two digits, as the code cuts dates by position;
-            // Mono's short date is d.MM.yyyy.
-            CultureInfo tr = new CultureInfo("tr-TR");
-            tr.DateTimeFormat.ShortDatePattern = "dd.MM.yyyy";
-            Thread.CurrentThread.CurrentCulture = tr;
-            Thread.CurrentThread.CurrentUICulture = tr;
+            // The culture Program.Main sets: tr-TR with two-digit days (Mono's own is d.MM.yyyy).
+            Program.SetCulture();
             MainForm.SInf.SessionCustID = 1;
             MainForm.SInf.SessionCustKullanici = "talleto";
             MainForm.SInf.SessionCustSifre = "talleto";
@@ -95,6 +91,41 @@ namespace talleto.Tests
             }
 
             public void Dispose() => timer.Dispose();
+        }
+
+        /// <summary>
+        /// Keeps the rows of a settings table (epostaayar, smsayar) of talleto_1 and puts them back
+        /// when disposed, so that a test leaves the table as it found it.
+        /// </summary>
+        public sealed class KeptRows : IDisposable
+        {
+            readonly string table;
+            readonly DataTable rows = new DataTable();
+
+            public KeptRows(string table)
+            {
+                Session();
+                this.table = table;
+                using (MySqlConnection con = new dbConnection().GetConnection("talleto_1", "talleto"))
+                    new MySqlDataAdapter("SELECT * FROM " + table, con).Fill(rows);
+            }
+
+            public void Dispose()
+            {
+                using (MySqlConnection con = new dbConnection().GetConnection("talleto_1", "talleto"))
+                {
+                    con.Open();
+                    new MySqlCommand("DELETE FROM " + table, con).ExecuteNonQuery();
+                    foreach (DataRow r in rows.Rows)
+                    {
+                        MySqlCommand cmd = new MySqlCommand("INSERT INTO " + table + " VALUES (" +
+                            string.Join(",", rows.Columns.Cast<DataColumn>().Select(c => "@" + c.Ordinal)) + ")", con);
+                        foreach (DataColumn c in rows.Columns)
+                            cmd.Parameters.AddWithValue("@" + c.Ordinal, r[c]);
+                        cmd.ExecuteNonQuery();
+                    }
+                }
+            }
         }
 
         const BindingFlags All = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;

@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -8,8 +9,12 @@ using Xunit;
 namespace talleto.Tests
 {
     /// <summary>SMS from a grid row, against the provider's stand-in (stubs/sms) that .ci/run starts.</summary>
-    public class SmsTests
+    public class SmsTests : IDisposable
     {
+        readonly Helpers.KeptRows kept = new Helpers.KeptRows("smsayar");
+
+        public void Dispose() => kept.Dispose();
+
         const string Log = "/tmp/talleto-sms/messages.jsonl";
 
         static void Settings(string user, string pass)

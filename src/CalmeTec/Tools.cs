@@ -315,7 +315,7 @@ namespace talleto.CalmeTec
                     int saat = StrToIntDef(Text.Substring(0, 2), -1);
                     int dakika = StrToIntDef(Text.Substring(3, 2), -1);
                     int saniye = StrToIntDef(Text.Substring(6, 2), -1);
-                    if ((saat >= 0) && (saat <= 23) && (dakika >= 0) && (dakika <= 59) && (saniye >= 0) && (saniye <= 99))
+                    if ((saat >= 0) && (saat <= 23) && (dakika >= 0) && (dakika <= 59) && (saniye >= 0) && (saniye <= 59))
                         return true;
                 }
             return false;
@@ -670,12 +670,12 @@ namespace talleto.CalmeTec
                 if (Ln == 0)
                     break;
                 MessageBox.Show("x=" + Ln.ToString());
-                CurFld = Dgv.Rows[Ln].Cells[Field].Value.ToString();
+                CurFld = Dgv.Rows[Gx + Ln].Cells[Field].Value.ToString();
                 if (CurFld == Value)
-                    Gx = Gy;
+                    Gx = Gy = Gx + Ln;
                 else
                     if (string.Compare(CurFld, Value) > 0)
-                    Gy = -Ln;
+                    Gy = Gx + Ln;
                 else
                     Gx = Gx + Ln;
             }
@@ -1362,7 +1362,7 @@ namespace talleto.CalmeTec
                 if (Filter.Length > 0)
                     Filter = Filter + " AND ";
                 if (j > 0)
-                    Filter = Filter + "(" + FieldName + "=NULL OR ";
+                    Filter = Filter + "(" + FieldName + " IS NULL OR ";
                 Filter = Filter + FieldName + Condition;
                 Filter = Filter + L + ConvertToMySqlDate(s) + L;
                 if (j > 0)
