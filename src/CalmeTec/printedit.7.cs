@@ -231,7 +231,10 @@ namespace talleto.CalmeTec
             ColorDialog cd = new ColorDialog();
             // A line has one colour, its BackColor.
             if (selectedControls.Count > 0 && cd.ShowDialog() == DialogResult.OK)
-                ChangeSelectedItems(l => { if (IsLineItem(l)) l.BackColor = GetNamedColor(cd.Color); else l.ForeColor = GetNamedColor(cd.Color); }, true);
+            {
+                Color c = GetNamedColor(cd.Color);
+                ChangeSelectedItems(l => { if (IsLineItem(l)) l.BackColor = c; else l.ForeColor = c; }, true);
+            }
             cd.Dispose();
         }
 
@@ -239,7 +242,10 @@ namespace talleto.CalmeTec
         {
             ColorDialog cd = new ColorDialog();
             if (selectedControls.Count > 0 && cd.ShowDialog() == DialogResult.OK)
-                ChangeSelectedItems(l => l.BackColor = GetNamedColor(cd.Color), true);
+            {
+                Color c = GetNamedColor(cd.Color);
+                ChangeSelectedItems(l => l.BackColor = c, true);
+            }
             cd.Dispose();
         }
 
