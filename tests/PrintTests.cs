@@ -70,6 +70,15 @@ namespace talleto.Tests
             return pc.GetPreviewPageInfo().Length;
         }
 
+        /// <summary>What a command prints.</summary>
+        static string Output(string file, string args)
+        {
+            Process p = Process.Start(new ProcessStartInfo(file, args) { RedirectStandardOutput = true, UseShellExecute = false });
+            string text = p.StandardOutput.ReadToEnd();
+            p.WaitForExit();
+            return text;
+        }
+
         static string[] PrintToPdf(printedit pe)
         {
             string dir = "/root/PDF";
@@ -81,10 +90,7 @@ namespace talleto.Tests
                 if (pdf != null)
                 {
                     Thread.Sleep(1000);
-                    Process p = Process.Start(new ProcessStartInfo("pdftotext", "-layout \"" + pdf + "\" -") { RedirectStandardOutput = true, UseShellExecute = false });
-                    string text = p.StandardOutput.ReadToEnd();
-                    p.WaitForExit();
-                    return text.Split('\f').Where(s => s.Trim().Length > 0).ToArray();
+                    return Output("pdftotext", "-layout \"" + pdf + "\" -").Split('\f').Where(s => s.Trim().Length > 0).ToArray();
                 }
                 Thread.Sleep(500);
             }
@@ -154,10 +160,7 @@ namespace talleto.Tests
         }
         static int JobsOn(string printer)
         {
-            Process p = Process.Start(new ProcessStartInfo("lpstat", "-W all -o " + printer) { RedirectStandardOutput = true, UseShellExecute = false });
-            string text = p.StandardOutput.ReadToEnd();
-            p.WaitForExit();
-            return text.Split('\n').Count(l => l.StartsWith(printer + "-"));
+            return Output("lpstat", "-W all -o " + printer).Split('\n').Count(l => l.StartsWith(printer + "-"));
         }
 
         [Fact]
