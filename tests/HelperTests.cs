@@ -34,10 +34,15 @@ namespace talleto.Tests
             Assert.Equal(0, f.FormulHesapla("2+*3", false));
             Assert.Equal("Geçersiz İşlem", f.ErrorText);
             Assert.Equal(0, f.FormulHesapla("(2+3", false));
+            Assert.Equal("Geçersiz Parantez işlemi", f.ErrorText);
             Assert.Equal(0, f.FormulHesapla("1e", false));
             Assert.Contains("Hatalı sayı", f.ErrorText);
+            // An unknown name fails the evaluation, in debug mode too.
+            Assert.Equal(0, f.FormulHesapla("2+abc", true));
+            Assert.Equal("Geçersiz Sayı/Parametre", f.ErrorText);
             // One instance, one formula after another.
             Assert.Equal(5, f.FormulHesapla("2+3", true));
+            Assert.Equal("", f.ErrorText);
             Assert.Equal(6, f.FormulHesapla("2*3", true));
             Assert.Equal(3, f.TreeText.Split(new[] { "\n\r" }, StringSplitOptions.RemoveEmptyEntries).Length);
             Assert.Contains("6,00", f.TreeTextFull);

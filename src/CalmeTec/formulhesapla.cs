@@ -53,8 +53,7 @@ namespace talleto.CalmeTec
         private int Save;
 
         /// <summary>
-        /// Any exception stops the pass and returns the last value computed so far, with no error
-        /// text set.
+        /// Any exception stops the pass, sets the error flag and text, and returns 0.
         /// </summary>
         private double SonucHesapla(TTree[] t)
         {
@@ -102,7 +101,12 @@ namespace talleto.CalmeTec
                         case 31: res = Math.Pow(Convert.ToDouble(t[t[i].l].con), Convert.ToDouble(t[t[i].r].con)); t[i].con = res.ToString(); break;
                     }
             }
-            catch { }
+            catch
+            {
+                this.ErrorText = "Geçersiz Sayı/Parametre";
+                Err = true;
+                res = 0;
+            }
 
             return res;
         }
@@ -251,8 +255,8 @@ namespace talleto.CalmeTec
                         if ((con == "ch") || (con == "cosh")) num = 24;
                         if ((con == "th") || (con == "tanh")) num = 25;
                         if ((con == "cth") || (con == "coth")) num = 26;
-                        // An unknown name gets code 8 with empty text, so it later converts as a
-                        // number and fails silently during evaluation.
+                        // An unknown name gets code 8 with empty text, so it later fails to
+                        // convert as a number and the evaluation ends with an error.
                         if (num == 8) con = String.Empty;
                         break;
                     case '0': con = GetNumber(s); Pos--; num = 7; break;
@@ -505,8 +509,8 @@ namespace talleto.CalmeTec
 
         /// <summary>
         /// Lists one line per node: index, where tag, code, content, and the left and right
-        /// children. A non-empty Format converts con to a number, which throws for nodes whose con
-        /// is empty.
+        /// children. A non-empty Format is applied to con when it holds a number; any other con is
+        /// listed as it is.
         /// </summary>
         private string FillTreeText(string Format)
         {
@@ -520,8 +524,8 @@ namespace talleto.CalmeTec
                 if (tree[i].r >= 0) r = tree[i].r.ToString();
 
                 string tc = tree[i].con;
-                if (Format.Length > 0)
-                    tc = string.Format(Format, Convert.ToDouble(tree[i].con));
+                if ((Format.Length > 0) && double.TryParse(tree[i].con, out double d))
+                    tc = string.Format(Format, d);
 
                 tt = tt + i.ToString() + "- " + tree[i].where + "\t" + tree[i].num.ToString() + "\t" + tc + "\t" + l + "\t" + r + "\n\r";
             }
@@ -534,6 +538,7 @@ namespace talleto.CalmeTec
             // All parser state is reset for each call.
             tree = new TTree[] { };
             Err = false;
+            ErrorText = String.Empty;
             Prevlex = 0;
             Curlex = 0;
             Pos = 0;
@@ -545,6 +550,7 @@ namespace talleto.CalmeTec
 
             if ((Bc != 0) || (Err))
             {
+                if (!Err) this.ErrorText = "Geçersiz Parantez işlemi";
                 return 0;
             }
             else
