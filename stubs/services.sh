@@ -36,12 +36,6 @@ lpstat -p PDF >/dev/null 2>&1 || lpadmin -p PDF -v cups-pdf:/ -E -m lsb/usr/cups
 lpstat -p PDF2 >/dev/null 2>&1 || lpadmin -p PDF2 -v cups-pdf:/ -E -m lsb/usr/cups-pdf/CUPS-PDF_opt.ppd
 lpadmin -d PDF
 
-# SMTP stand-in (stubs/smtp): account gonderen@talleto.test / posta123, mails in /tmp/talleto-mail.
-if ! (exec 3<>/dev/tcp/127.0.0.1/587) 2>/dev/null; then
-  (nohup /usr/bin/python3 "$here/stubs/smtp/smtp_stub.py" >/tmp/talleto-smtp.log 2>&1 &)
-  for i in $(seq 20); do (exec 3<>/dev/tcp/127.0.0.1/587) 2>/dev/null && break; sleep 0.5; done
-fi
-
 # SMS provider stand-in (stubs/sms): account smsuser / sms123 / FIRMA1, messages in /tmp/talleto-sms.
 if ! (exec 3<>/dev/tcp/127.0.0.1/8091) 2>/dev/null; then
   (nohup /usr/bin/python3 "$here/stubs/sms/sms_stub.py" >/tmp/talleto-sms.log 2>&1 &)
@@ -68,6 +62,20 @@ if ! (exec 3<>/dev/tcp/127.0.0.1/443) 2>/dev/null; then
   (nohup /usr/bin/python3 "$here/stubs/whapi/whapi_stub.py" --cert "$certs/whapi.crt" --key "$certs/whapi.key" \
     >/tmp/talleto-whapi.log 2>&1 &)
   for i in $(seq 20); do (exec 3<>/dev/tcp/127.0.0.1/443) 2>/dev/null && break; sleep 0.5; done
+fi
+
+# SMTP stand-in (stubs/smtp): STARTTLS with a certificate for 127.0.0.1 from the same authority,
+# account gonderen@talleto.test / posta123, mails in /tmp/talleto-mail.
+if [ ! -f "$certs/smtp.crt" ]; then
+  openssl req -newkey rsa:2048 -nodes -subj "/CN=127.0.0.1" -keyout "$certs/smtp.key" -out "$certs/smtp.csr" 2>/dev/null
+  printf "subjectAltName=IP:127.0.0.1\nextendedKeyUsage=serverAuth\n" > "$certs/smtp.cnf"
+  openssl x509 -req -in "$certs/smtp.csr" -CA "$certs/ca.crt" -CAkey "$certs/ca.key" -CAcreateserial \
+    -days 3650 -extfile "$certs/smtp.cnf" -out "$certs/smtp.crt" 2>/dev/null
+fi
+if ! (exec 3<>/dev/tcp/127.0.0.1/587) 2>/dev/null; then
+  (nohup /usr/bin/python3 "$here/stubs/smtp/smtp_stub.py" --cert "$certs/smtp.crt" --key "$certs/smtp.key" \
+    >/tmp/talleto-smtp.log 2>&1 &)
+  for i in $(seq 20); do (exec 3<>/dev/tcp/127.0.0.1/587) 2>/dev/null && break; sleep 0.5; done
 fi
 
 # Network time (time.windows.com): chrony serving this machine's clock, without setting it.

@@ -197,8 +197,11 @@ namespace talleto.Tests
             DataGridView g = new DataGridView() { AllowUserToAddRows = false };
             g.Columns.Add("Adi", "Adi");
             foreach (string v in new[] { "A", "C", "E", "G" }) g.Rows.Add(v);
-            using (new Helpers.Answerer<Form>(f => f.Close()))   // its "x=" messages
+            using (var a = new Helpers.Answerer<Form>(f => f.Close()))
+            {
                 Assert.Equal(new[] { 0, 1, 2, 3, 4 }, new[] { "A", "B", "E", "F", "H" }.Select(v => t.FindDataGridViewSortedPlace(g, "Adi", v)).ToArray());
+                Assert.Empty(a.Messages);
+            }
             Assert.False(t.ValidateLongTime("10:20:75"));
             string f = "";
             t.AddSqlDate(ref f, "Tarih", "05.03.2024", " <= ");
@@ -251,7 +254,7 @@ namespace talleto.Tests
             t.AddSqlAnd(ref f, "X", "*", "=", "T");
             t.AddSqlAnd(ref f, "Y", "a%", "=", "T");
             t.AddSqlAnd(ref f, "W", "O'Neil", ">", "T");
-            Assert.Equal("Adi LIKE '%Ali%' AND No=5 AND Y LIKE 'a%' AND W>'O\\'Neil'", f);
+            Assert.Equal("Adi LIKE '%Ali%' AND No='5' AND Y LIKE 'a%' AND W>'O\\'Neil'", f);
             f = "";
             t.AddSqlDate(ref f, "Tarih", "05.03.2024", ">=");
             t.AddSqlDate(ref f, "Tarih", "6.3", "<=");
@@ -372,11 +375,12 @@ namespace talleto.Tests
             dt.Columns.Add("Kodu");
             dt.Columns.Add("Adi");
             dt.Rows.Add("01", "Merkez Şube");
+            dt.Rows.Add("02", "Ofis");
             ComboBox cb = new ComboBox();
             t.FillComboFromDataTable(dt, cb, "Tümü", "Kodu;Adi");
-            Assert.Equal(new[] { "Tümü", "01-Merkez Şube" }, cb.Items.Cast<string>());
+            Assert.Equal(new[] { "Tümü", "01-Merkez Şube", "02-Ofis" }, cb.Items.Cast<string>());
             t.FillComboFromDataTable(dt, cb, null, "Adi", 6);
-            Assert.Equal(new[] { "Merkez" }, cb.Items.Cast<string>());
+            Assert.Equal(new[] { "Merkez", "Ofis" }, cb.Items.Cast<string>());
             t.FillComboItemsWithList(cb, new List<string> { "a", "b" });
             Assert.Equal(new[] { "a", "b" }, cb.Items.Cast<string>());
         }

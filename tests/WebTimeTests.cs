@@ -2,7 +2,10 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using talleto.CalmeTec;
 using Xunit;
@@ -43,6 +46,10 @@ namespace talleto.Tests
             Assert.Contains("\"text\": \"Randevunuz yarın 10:00\"", rec);
             string id = rec.Substring(rec.IndexOf("\"id\": \"") + 7, 20);
             Assert.Contains("Gönderim ID : " + id, ans);
+            // Quotes and line breaks go as JSON text.
+            Answer(() => new Tools().SendTextToWhatsapp("whapi-deneme", "5321234567", "Sayın \"Ali\"\nRandevunuz", true));
+            Assert.Contains("\"text\": \"Sayın \\\"Ali\\\"\\nRandevunuz\"", Sent().Skip(before + 1).Single());
+            before++;
 
             string pdf = Path.Combine(Path.GetTempPath(), "fatura.pdf");
             byte[] bytes = { 0x25, 0x50, 0x44, 0x46, 0x2d, 1, 2, 3 };
@@ -72,6 +79,13 @@ namespace talleto.Tests
             Helpers.Session();
             DateTime t = Tools.NtpClient.GetNetworkTime();
             Assert.InRange((t - DateTime.Now).TotalSeconds, -5, 5);
+            // A server that never answers ends the wait with an error.
+            using (UdpClient silent = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
+            {
+                Task<DateTime> ask = Task.Run(() => Tools.NtpClient.GetNetworkTime((IPEndPoint)silent.Client.LocalEndPoint));
+                Assert.True(((IAsyncResult)ask).AsyncWaitHandle.WaitOne(15000));
+                Assert.IsType<SocketException>(ask.Exception.InnerException);
+            }
 
             Tools tl = new Tools();
             Assert.False(tl.CheckPastDate(DateTime.Today.AddDays(-1).ToString("dd.MM.yyyy"), false));

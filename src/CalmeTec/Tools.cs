@@ -128,7 +128,7 @@ namespace talleto.CalmeTec
         }
         public string sqlfloatcheck(string FloatText)
         {
-            string r = FloatText.Replace(',', '.'); r.Trim(); return r;
+            string r = FloatText.Replace(',', '.').Trim(); return r;
         }
         public double StrToDoubleDef(string str, double Def)
         {
@@ -517,16 +517,16 @@ namespace talleto.CalmeTec
         public void GradientForm(Graphics Grp, int FWidth, int FHeight, Color FColor, Color TColor)
         {
             Rectangle rc = new Rectangle(0, 0, FWidth, FHeight);
-            Brush br = new System.Drawing.Drawing2D.LinearGradientBrush(rc, FColor, TColor, 65f);
-            Grp.FillRectangle(br, rc);
+            using (Brush br = new System.Drawing.Drawing2D.LinearGradientBrush(rc, FColor, TColor, 65f))
+                Grp.FillRectangle(br, rc);
         }
         public void GradientPanel(Graphics Grp, Panel panel, Color FColor, Color TColor)
         {
             if (panel.Width > 0 && panel.Height > 0)
             {
                 Rectangle rc = new Rectangle(0, 0, panel.Width, panel.Height);
-                Brush br = new System.Drawing.Drawing2D.LinearGradientBrush(rc, FColor, TColor, 65f);
-                Grp.FillRectangle(br, rc);
+                using (Brush br = new System.Drawing.Drawing2D.LinearGradientBrush(rc, FColor, TColor, 65f))
+                    Grp.FillRectangle(br, rc);
             }
         }
         public void SetGridColumsAutoSize(DataGridView grd, string FillField)
@@ -669,7 +669,6 @@ namespace talleto.CalmeTec
                 int Ln = (Gy - Gx) / 2;
                 if (Ln == 0)
                     break;
-                MessageBox.Show("x=" + Ln.ToString());
                 CurFld = Dgv.Rows[Gx + Ln].Cells[Field].Value.ToString();
                 if (CurFld == Value)
                     Gx = Gy = Gx + Ln;
@@ -1050,7 +1049,7 @@ namespace talleto.CalmeTec
         public void TextBox_Leave(object sender, EventArgs e)
         {
             TextBox A = sender as TextBox;
-            string T = A.Text.Replace('.', '\0');
+            string T = A.Text.Replace(".", "");
             if (T.Length == 8)
                 A.Text = T.Substring(0, 2) + "." + T.Substring(2, 2) + "." + T.Substring(4, 4);
             if (!ValidateDateText(A.Text))
@@ -1323,14 +1322,13 @@ namespace talleto.CalmeTec
         }
         public void AddSqlAnd(ref string Filter, string FieldName, string Value, string Condition, string Type)
         {
-            string L = "";
+            string L = "'";
             string s = Value;
             if (s != "*")
             {
                 int i = s.IndexOf("%");
                 if (Type != "N")
                 {
-                    L = "'";
                     if ((i < 0) && (Value.Length > 0) && (Condition == "="))
                     {
                         s = "%" + Value + "%";
@@ -1594,7 +1592,7 @@ namespace talleto.CalmeTec
                         fln += "-";
                     fln += dt.Rows[i][FN[j]].ToString();
                 }
-                if (Maxl > 0) fln = fln.Substring(0, Maxl);
+                if ((Maxl > 0) && (fln.Length > Maxl)) fln = fln.Substring(0, Maxl);
                 cb.Items.Add(fln);
             }
         }
@@ -1854,37 +1852,42 @@ namespace talleto.CalmeTec
             }
             public static DateTime GetNetworkTime(IPEndPoint ep)
             {
-                Socket s = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
-                s.Connect(ep);
+                // A server that does not answer in 3 seconds ends the wait with a SocketException,
+                // and the socket is closed on every way out.
+                using (Socket s = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp))
+                {
+                    s.ReceiveTimeout = 3000;
+                    s.Connect(ep);
 
-                byte[] ntpData = new byte[48];
-                ntpData[0] = 0x1B;
-                for (int i = 1; i < 48; i++)
-                    ntpData[i] = 0;
-                s.Send(ntpData);
-                s.Receive(ntpData);
+                    byte[] ntpData = new byte[48];
+                    ntpData[0] = 0x1B;
+                    for (int i = 1; i < 48; i++)
+                        ntpData[i] = 0;
+                    s.Send(ntpData);
+                    s.Receive(ntpData);
 
-                byte offsetTransmitTime = 40;
-                ulong intPart = 0;
-                ulong fractPart = 0;
+                    byte offsetTransmitTime = 40;
+                    ulong intPart = 0;
+                    ulong fractPart = 0;
 
-                for (int i = 0; i <= 3; i++)
-                    intPart = 256 * intPart + ntpData[offsetTransmitTime + i];
+                    for (int i = 0; i <= 3; i++)
+                        intPart = 256 * intPart + ntpData[offsetTransmitTime + i];
 
-                for (int i = 4; i <= 7; i++)
-                    fractPart = 256 * fractPart + ntpData[offsetTransmitTime + i];
+                    for (int i = 4; i <= 7; i++)
+                        fractPart = 256 * fractPart + ntpData[offsetTransmitTime + i];
 
-                ulong milliseconds = (intPart * 1000 + (fractPart * 1000) / 0x100000000L);
-                s.Close();
+                    ulong milliseconds = (intPart * 1000 + (fractPart * 1000) / 0x100000000L);
+                    s.Close();
 
-                TimeSpan timeSpan = TimeSpan.FromTicks((long)milliseconds * TimeSpan.TicksPerMillisecond);
-                DateTime dateTime = new DateTime(1900, 1, 1);
-                dateTime += timeSpan;
+                    TimeSpan timeSpan = TimeSpan.FromTicks((long)milliseconds * TimeSpan.TicksPerMillisecond);
+                    DateTime dateTime = new DateTime(1900, 1, 1);
+                    dateTime += timeSpan;
 
-                TimeSpan offsetAmount = TimeZone.CurrentTimeZone.GetUtcOffset(dateTime);
-                DateTime networkDateTime = (dateTime + offsetAmount);
+                    TimeSpan offsetAmount = TimeZone.CurrentTimeZone.GetUtcOffset(dateTime);
+                    DateTime networkDateTime = (dateTime + offsetAmount);
 
-                return networkDateTime;
+                    return networkDateTime;
+                }
             }
         }
         public bool SendEmail(string DBName, string USName, bool Message)
@@ -1924,7 +1927,7 @@ namespace talleto.CalmeTec
                     // Connect to SMTP server
                     using (var client = new MailKit.Net.Smtp.SmtpClient())
                     {
-                        client.Connect(SMTPServer, 587, MailKit.Security.SecureSocketOptions.None);
+                        client.Connect(SMTPServer, 587, MailKit.Security.SecureSocketOptions.StartTls);
 
                         // Authenticate to login SMTP server
                         client.Authenticate(UserName, UserPass);
@@ -2084,7 +2087,7 @@ namespace talleto.CalmeTec
             var request = new RestRequest("");
             request.AddHeader("accept", "application/json");
             request.AddHeader("authorization", "Bearer " + Bearer);
-            request.AddJsonBody("{\"to\":\"90" + Gsm + "\",\"body\":\"" + Text + "\"}");
+            request.AddJsonBody(new { to = "90" + Gsm, body = Text });
             try
             {
                 var response = await client.PostAsync(request);
