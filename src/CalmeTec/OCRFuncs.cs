@@ -32,10 +32,10 @@ namespace talleto.CalmeTec
                     {
                         using (var iter = page.GetIterator())
                         {
-                            // Deskew returns a new Pix and its result is dropped here; recognition
+                            // Deskew returns a new Pix and it is disposed unused here; recognition
                             // already ran on the unrotated image, so boxes are in the original
                             // image's coordinates.
-                            img.Deskew();
+                            img.Deskew().Dispose();
 
                             iter.Begin();
 
@@ -82,7 +82,7 @@ namespace talleto.CalmeTec
                     {
                         using (var iter = page.GetIterator())
                         {
-                            img.Deskew();
+                            img.Deskew().Dispose();
 
                             iter.Begin();
 
@@ -125,7 +125,7 @@ namespace talleto.CalmeTec
                     {
                         using (var iter = page.GetIterator())
                         {
-                            img.Deskew();
+                            img.Deskew().Dispose();
 
                             iter.Begin();
                             do
@@ -171,9 +171,9 @@ namespace talleto.CalmeTec
 
                             using (var img = Tesseract.Pix.LoadFromMemory(Grp.imgToByteArray(imaj, ImageFormat.Png)))
                             {
-                                // Deskew returns a new Pix; this call discards it, so the text is
+                                // Deskew returns a new Pix; it is disposed unused, so the text is
                                 // read from the image as loaded.
-                                img.Deskew();
+                                img.Deskew().Dispose();
                                 using (var page = engine.Process(img))
                                 {
                                     txt = page.GetText();
