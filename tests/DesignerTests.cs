@@ -101,6 +101,53 @@ namespace talleto.Tests
             Assert.StartsWith(a.Name + "Toplam: ", pme.Metin.Text);
         }
 
+        static void Drag(printedit pe, Control c, string kind, int x0, int y0, int x1, int y1)
+        {
+            Helpers.Call(pe, kind + "MouseDown", c, new MouseEventArgs(MouseButtons.Left, 1, x0, y0, 0));
+            Helpers.Call(pe, kind + "MouseMove", c, new MouseEventArgs(MouseButtons.Left, 1, x1, y1, 0));
+            Helpers.Call(pe, kind + "MouseUp", c, new MouseEventArgs(MouseButtons.Left, 1, x1, y1, 0));
+        }
+
+        [Fact]
+        public void SizingPastTheViewScrollsItJustToTheEdge()
+        {
+            Helpers.Session();
+            MainForm main = new MainForm();
+            main.Show();
+            main.MainMenuStrip.Items[0].PerformClick();   // the designer opens in a window already shown
+            printedit pe = Helpers.Find<printedit>(main);
+            Panel mp = Helpers.Get<Panel>(pe, "MainPanel");
+            Panel band = Helpers.AddBand(pe, "Liste");
+            mp.VerticalScroll.Value = 50;
+            Drag(pe, band, "Panel", 10, band.Height - 2, 10, mp.Height + 50);
+            Assert.Equal(band.Bottom + pe.mmToPixel(printedit.MF.AltBosluk) - mp.Height, mp.VerticalScroll.Value);
+
+            // A landscape page is wider than the view.
+            Helpers.Call(pe, "SetRaporLines", new List<string> {
+                "Rapor,MainPanel,Sol Marj[0]Üst Marj[0]Sol Boşluk[10]Üst Boşluk[10]Sağ Boşluk[10]Alt Boşluk[10]Kağıt[A4]Yazma Şekli[Yatay]Sorgu[]",
+                "Band1,Rapor,Band[Liste]Yükseklik[30]Bandı Yaz[Evet]" });
+            band = (Panel)Helpers.Get<Panel>(pe, "Rapor").Controls["Band1"];
+            Drag(pe, band, "Panel", 10, band.Height - 2, 10, mp.Height + 50);
+            Label m = Helpers.AddItem(pe, band, pe.MetinName, 10, band.Height - 100);
+            mp.VerticalScroll.Value = 20;
+            Drag(pe, m, "Label", 5, m.Height - 1, 5, 90);
+            Assert.Equal(m.Bottom - mp.Height, mp.VerticalScroll.Value);
+            mp.HorizontalScroll.Value = 20;
+            Drag(pe, m, "Label", m.Width - 1, 2, 1000, 2);
+            Assert.Equal(m.Right - mp.Width, mp.HorizontalScroll.Value);
+            main.Close();
+        }
+
+        [Fact]
+        public void GridValuesAndAmountsReadAsText()
+        {
+            printedit pe = Helpers.OpenDesigner();
+            Assert.Equal("Liste", Helpers.Call(pe, "CheckStringValue", "Liste"));
+            Assert.Equal("Liste", Helpers.Call(pe, "CheckStringValue", new DataGridViewTextBoxCell() { Value = "Liste" }));
+            Assert.Equal(1234.5, pe.SpecialStrToFloatDef("1.234,50 TL", 0));
+            Assert.Equal(0, pe.SpecialStrToFloatDef(" 12,50 TL", 0));
+        }
+
         [Fact]
         public void CloseButtonClosesTheDesigner()
         {

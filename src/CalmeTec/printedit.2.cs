@@ -288,7 +288,7 @@ namespace talleto.CalmeTec
 
         // If the band's bottom is scrolled above the view, the view jumps back to the top.
         if (activeControl.Bottom < GetScrollY()) SetScrollY(-GetScrollY());                    // Panel üste kadar upsa pencereyi sıfıra al
-        if ((activeControl.Bottom + FreePly) - MainPanel.Height > GetScrollY()) SetScrollY(activeControl.Bottom + FreePly - MainPanel.Height);  // Panel aşşağı ise scroll ile yürüt
+        if ((activeControl.Bottom + FreePly) - MainPanel.Height > GetScrollY()) SetScrollY(activeControl.Bottom + FreePly - MainPanel.Height - GetScrollY());  // Panel aşşağı ise scroll ile yürüt
       }
     }
 
@@ -300,12 +300,12 @@ namespace talleto.CalmeTec
       {
         // Sizing shrinks the label instead of moving it, so its Top and Left stay fixed.
         if ((activeControl.Bottom) > Container.Height) activeControl.Height = Container.Height - activeControl.Top;      // label aşağı ya da sağdan taşmış mı
-        if (activeControl.Bottom - MainPanel.Height > GetScrollY()) SetScrollY(activeControl.Bottom - MainPanel.Height);  // Panel aşşağı ise scroll ile yürüt
+        if (activeControl.Bottom - MainPanel.Height > GetScrollY()) SetScrollY(activeControl.Bottom - MainPanel.Height - GetScrollY());  // Panel aşşağı ise scroll ile yürüt
       }
       if (LabelHSizing)
       {
         if (activeControl.Right > Container.Width) activeControl.Width = Container.Width - activeControl.Left;      // label aşağı ya da sağdan taşmış mı
-        if (activeControl.Right - MainPanel.Width > GetScrollX()) SetScrollX(activeControl.Right - MainPanel.Width);
+        if (activeControl.Right - MainPanel.Width > GetScrollX()) SetScrollX(activeControl.Right - MainPanel.Width - GetScrollX());
       }
     }
 
@@ -324,9 +324,9 @@ namespace talleto.CalmeTec
       if (Container.Name.Substring(0, 1) == "R")
       {
         if (activeControl.Top < GetScrollY()) SetScrollY(activeControl.Top - GetScrollY());                    // Panel üste kadar upsa pencereyi sıfıra al
-        if (activeControl.Bottom - MainPanel.Height > GetScrollY()) SetScrollY(activeControl.Bottom - MainPanel.Height);  // Panel aşşağı ise scroll ile yürüt
+        if (activeControl.Bottom - MainPanel.Height > GetScrollY()) SetScrollY(activeControl.Bottom - MainPanel.Height - GetScrollY());  // Panel aşşağı ise scroll ile yürüt
         if (activeControl.Left < GetScrollX()) SetScrollX(activeControl.Left - GetScrollX());
-        if (activeControl.Right - MainPanel.Width > GetScrollX()) SetScrollX(activeControl.Right - MainPanel.Width);
+        if (activeControl.Right - MainPanel.Width > GetScrollX()) SetScrollX(activeControl.Right - MainPanel.Width - GetScrollX());
       }
     }
 
@@ -776,7 +776,7 @@ namespace talleto.CalmeTec
     private string CheckStringValue(Object Value)
     {
       string Result = string.Empty;
-      Value = Value as DataGridViewCell;
+      if (Value is DataGridViewCell) Value = (Value as DataGridViewCell).Value;
       if (Value != null) Result = Value.ToString();
       return Result;
     }

@@ -614,8 +614,8 @@ namespace talleto.CalmeTec
         private void BandPanelPaint(object sender, PaintEventArgs e)
         {
             using (SolidBrush br = new SolidBrush(Color.Black))
+            using (Font F = new Font("Tahoma", 9.25F, FontStyle.Bold))
             {
-                Font F = new Font("Tahoma", 9.25F, FontStyle.Bold);
                 // Draws the band's type caption at its top-left corner.
                 e.Graphics.DrawString((sender as Panel).AccessibleName, F, br, new Point(0, 0));
             }

@@ -1034,6 +1034,7 @@ namespace talleto.CalmeTec
                     ppvw.Load += new EventHandler(PreviewLoad);
                     ppvw.Document = printDocument1;
                     ppvw.ShowDialog();
+                    ppvw.Dispose();
                     // Mono's preview leaves its own controller on the document: the next preview
                     // would draw into it and a print would go nowhere.
                     printDocument1.PrintController = new StandardPrintController();

@@ -481,6 +481,9 @@ namespace talleto.CalmeTec
 
         private void printedit_Load(object sender, EventArgs e)
         {
+            // Mono sets up the page's scroll bars only in a layout of the page panel once the
+            // designer shows; the program's window is already showing when it opens the designer.
+            MainPanel.PerformLayout();
         }
 
         /// <summary>
@@ -594,7 +597,10 @@ namespace talleto.CalmeTec
                 if (some_image.VerticalResolution >= 96 && some_image.VerticalResolution <= 100)
                     Rapor.BackgroundImage = some_image;
                 else
+                {
+                    some_image.Dispose();
                     MessageBox.Show("Sablon Dosyası 100 Dpi ile taratılmış olmalıdır.");
+                }
             }
         }
 
@@ -651,7 +657,7 @@ namespace talleto.CalmeTec
 
         private void FillEditControlItems(DataGridViewComboBoxCell CB, string FieldName)
         {
-            var Value = FieldName;
+            var Value = CB.Value;
             // The cell value is cleared before Items is replaced and is put back only if the new
             // list still holds it. A combo cell whose value is not among its items makes the grid
             // raise a data error.
@@ -856,7 +862,7 @@ namespace talleto.CalmeTec
             {
                 bool Snif = true;
                 var St = Str.Substring(0, 1).Trim();
-                if (St == "-" || IsBetweenNumbers(St[0]))
+                if (St == "-" || (St.Length > 0 && IsBetweenNumbers(St[0])))
                 {
                     s = St;
                     for (int i = 1; i < Str.Length; i++)
