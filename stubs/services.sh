@@ -45,19 +45,23 @@ fi
 # WhatsApp stand-in (stubs/whapi): HTTPS for gate.whapi.cloud with a certificate from a local
 # authority made here and added to the machine's and Mono's trust stores. Token whapi-deneme.
 certs=/etc/talleto-stubs
-if [ ! -f "$certs/whapi.crt" ]; then
+if [ ! -f "$certs/ca.crt" ]; then
   mkdir -p "$certs"
   openssl req -x509 -newkey rsa:2048 -nodes -days 3650 -subj "/CN=Talleto Stub CA" \
     -keyout "$certs/ca.key" -out "$certs/ca.crt" 2>/dev/null
-  openssl req -newkey rsa:2048 -nodes -subj "/CN=gate.whapi.cloud" \
-    -keyout "$certs/whapi.key" -out "$certs/whapi.csr" 2>/dev/null
-  printf "subjectAltName=DNS:gate.whapi.cloud\nextendedKeyUsage=serverAuth\n" > "$certs/ext.cnf"
-  openssl x509 -req -in "$certs/whapi.csr" -CA "$certs/ca.crt" -CAkey "$certs/ca.key" -CAcreateserial \
-    -days 3650 -extfile "$certs/ext.cnf" -out "$certs/whapi.crt" 2>/dev/null
   cp "$certs/ca.crt" /usr/local/share/ca-certificates/talleto-stub-ca.crt
   update-ca-certificates >/dev/null 2>&1
   cert-sync --quiet /etc/ssl/certs/ca-certificates.crt >/dev/null 2>&1 || true
 fi
+# A stand-in's certificate from that authority: file name, subject, subjectAltName.
+stub_cert() {
+  [ -f "$certs/$1.crt" ] && return
+  openssl req -newkey rsa:2048 -nodes -subj "/CN=$2" -keyout "$certs/$1.key" -out "$certs/$1.csr" 2>/dev/null
+  printf "subjectAltName=%s\nextendedKeyUsage=serverAuth\n" "$3" > "$certs/$1.cnf"
+  openssl x509 -req -in "$certs/$1.csr" -CA "$certs/ca.crt" -CAkey "$certs/ca.key" -CAcreateserial \
+    -days 3650 -extfile "$certs/$1.cnf" -out "$certs/$1.crt" 2>/dev/null
+}
+stub_cert whapi gate.whapi.cloud DNS:gate.whapi.cloud
 if ! (exec 3<>/dev/tcp/127.0.0.1/443) 2>/dev/null; then
   (nohup /usr/bin/python3 "$here/stubs/whapi/whapi_stub.py" --cert "$certs/whapi.crt" --key "$certs/whapi.key" \
     >/tmp/talleto-whapi.log 2>&1 &)
@@ -66,12 +70,7 @@ fi
 
 # SMTP stand-in (stubs/smtp): STARTTLS with a certificate for 127.0.0.1 from the same authority,
 # account gonderen@talleto.test / posta123, mails in /tmp/talleto-mail.
-if [ ! -f "$certs/smtp.crt" ]; then
-  openssl req -newkey rsa:2048 -nodes -subj "/CN=127.0.0.1" -keyout "$certs/smtp.key" -out "$certs/smtp.csr" 2>/dev/null
-  printf "subjectAltName=IP:127.0.0.1\nextendedKeyUsage=serverAuth\n" > "$certs/smtp.cnf"
-  openssl x509 -req -in "$certs/smtp.csr" -CA "$certs/ca.crt" -CAkey "$certs/ca.key" -CAcreateserial \
-    -days 3650 -extfile "$certs/smtp.cnf" -out "$certs/smtp.crt" 2>/dev/null
-fi
+stub_cert smtp 127.0.0.1 IP:127.0.0.1
 if ! (exec 3<>/dev/tcp/127.0.0.1/587) 2>/dev/null; then
   (nohup /usr/bin/python3 "$here/stubs/smtp/smtp_stub.py" --cert "$certs/smtp.crt" --key "$certs/smtp.key" \
     >/tmp/talleto-smtp.log 2>&1 &)

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using MySql.Data.MySqlClient;
 using talleto.CalmeTec;
 using Xunit;
 
@@ -17,20 +16,7 @@ namespace talleto.Tests
         const string MailDir = "/tmp/talleto-mail";
         const string DB = "talleto_1";
 
-        static void Settings(string user, string pass)
-        {
-            Helpers.Session();
-            using (MySqlConnection con = new dbConnection().GetConnection(DB, "talleto"))
-            {
-                con.Open();
-                new MySqlCommand("DELETE FROM epostaayar", con).ExecuteNonQuery();
-                if (user == null) return;
-                MySqlCommand cmd = new MySqlCommand("INSERT INTO epostaayar VALUES (@u, @p, '127.0.0.1')", con);
-                cmd.Parameters.AddWithValue("@u", user);
-                cmd.Parameters.AddWithValue("@p", pass);
-                cmd.ExecuteNonQuery();
-            }
-        }
+        static void Settings(string user, string pass) => Helpers.Account("epostaayar", user, pass, "'127.0.0.1'");
 
         static Tools Message(string receiverMail, string attachment)
         {

@@ -128,6 +128,25 @@ namespace talleto.Tests
             }
         }
 
+        /// <summary>
+        /// Empties a settings table of talleto_1 (epostaayar, smsayar) and, given a user, puts in
+        /// one account row: the user, the password, then the rest as SQL text.
+        /// </summary>
+        public static void Account(string table, string user, string pass, string rest)
+        {
+            Session();
+            using (MySqlConnection con = new dbConnection().GetConnection("talleto_1", "talleto"))
+            {
+                con.Open();
+                new MySqlCommand("DELETE FROM " + table, con).ExecuteNonQuery();
+                if (user == null) return;
+                MySqlCommand cmd = new MySqlCommand("INSERT INTO " + table + " VALUES (@u, @p, " + rest + ")", con);
+                cmd.Parameters.AddWithValue("@u", user);
+                cmd.Parameters.AddWithValue("@p", pass);
+                cmd.ExecuteNonQuery();
+            }
+        }
+
         const BindingFlags All = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
 
         public static T Get<T>(object o, string name) => (T)o.GetType().GetField(name, All).GetValue(o);

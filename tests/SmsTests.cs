@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using MySql.Data.MySqlClient;
 using talleto.CalmeTec;
 using Xunit;
 
@@ -17,20 +16,7 @@ namespace talleto.Tests
 
         const string Log = "/tmp/talleto-sms/messages.jsonl";
 
-        static void Settings(string user, string pass)
-        {
-            Helpers.Session();
-            using (MySqlConnection con = new dbConnection().GetConnection("talleto_1", "talleto"))
-            {
-                con.Open();
-                new MySqlCommand("DELETE FROM smsayar", con).ExecuteNonQuery();
-                if (user == null) return;
-                MySqlCommand cmd = new MySqlCommand("INSERT INTO smsayar VALUES (@u, @p, 'FIRMA1', 'TALLETO')", con);
-                cmd.Parameters.AddWithValue("@u", user);
-                cmd.Parameters.AddWithValue("@p", pass);
-                cmd.ExecuteNonQuery();
-            }
-        }
+        static void Settings(string user, string pass) => Helpers.Account("smsayar", user, pass, "'FIRMA1', 'TALLETO'");
 
         static string[] Sent() => File.Exists(Log) ? File.ReadAllLines(Log) : new string[0];
 
