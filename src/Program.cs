@@ -18,7 +18,6 @@ namespace talleto
             SetCulture();
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            Application.EnableVisualStyles();
 
             Tools Helper = new Tools();
             for (int i = 0; i < Params.Count(); i++)

@@ -128,7 +128,7 @@ namespace talleto.CalmeTec
         }
         public string sqlfloatcheck(string FloatText)
         {
-            string r = FloatText.Replace(',', '.').Trim(); return r;
+            return FloatText.Replace(',', '.').Trim();
         }
         public double StrToDoubleDef(string str, double Def)
         {
@@ -1335,8 +1335,7 @@ namespace talleto.CalmeTec
                         i = 0;
                     }
                 }
-                if (L.Length > 0)
-                    s = EscapeSqlValue(s);
+                s = EscapeSqlValue(s);
                 if (Filter.Length > 0)
                     Filter = Filter + " AND ";
                 Filter = Filter + FieldName;

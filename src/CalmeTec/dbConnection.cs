@@ -20,7 +20,7 @@ namespace talleto.CalmeTec
             sb.UserID = USName;
             sb.Password = MainForm.SInf.SessionCustSifre;
             sb.CharacterSet = "utf8";
-            sb.SslMode = MySqlSslMode.None;
+            sb.SslMode = MySqlSslMode.Disabled;
             return new MySqlConnection(sb.ConnectionString);
         }
 

@@ -562,7 +562,6 @@ namespace talleto.CalmeTec
                 return r;
             }
         }
-        string Buffer = String.Empty;
     }
 
     /*

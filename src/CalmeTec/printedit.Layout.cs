@@ -118,7 +118,7 @@ namespace talleto.CalmeTec
           // For example, a text item M3 showing "Total" gives "M3" + LBracket + "Total" +
           // RBracket. A data item puts the file value, "->" and the field value between the
           // brackets.
-          case "M": Result += LBracket + L.Text.ToString() + RBracket;
+          case "M": Result += LBracket + L.Text + RBracket;
             break;
           case "S": Result += LBracket + ExtractFromPropertyValue(L.AccessibleDescription, SistemName) + RBracket;
             break;
@@ -644,7 +644,7 @@ namespace talleto.CalmeTec
         pen.DashStyle = System.Drawing.Drawing2D.DashStyle.Solid;
         // ActiveComponent.ACtrl must be set before any label paints. Selected and active labels
         // get a red border.
-        if ((selectedControls.IndexOf((Control)SenderLabel) >= 0) || (SenderLabel.Name == ActiveComponent.ACtrl.Name) ) pen.Color = Color.Red; else pen.Color = Color.Black;
+        if ((selectedControls.IndexOf(SenderLabel) >= 0) || (SenderLabel.Name == ActiveComponent.ACtrl.Name) ) pen.Color = Color.Red; else pen.Color = Color.Black;
         e.Graphics.DrawRectangle(pen, new Rectangle(0, 0, SenderLabel.Width - 1, SenderLabel.Height - 1));
       }
     }
@@ -759,7 +759,6 @@ namespace talleto.CalmeTec
       MF.SolBosluk = 10.0;  MF.UstBosluk = 10.0; MF.SagBosluk = 10.0; MF.AltBosluk = 10.0;
       MF.Genislik = 210.0;  MF.Yukseklik = 297.0; MF.Sayfa = "A4"; MF.SayfaSekli = DikeyT;
       MF.Sorgular = string.Empty;
-      Title = Title;
     }
 
     // Sayfanın en/boy ölçüleri

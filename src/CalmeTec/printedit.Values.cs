@@ -292,10 +292,10 @@ namespace talleto.CalmeTec
         {
             string sonuc = string.Empty;
             string[] sa = Condi.Split(';');
-            for (int i = 0; i < sa.Count<string>(); i++)
+            for (int i = 0; i < sa.Count(); i++)
             {
                 string[] sb = sa[i].Split(':');
-                if (sb.Count<string>() > 1)
+                if (sb.Count() > 1)
                 {
                     int Kosul = -1;
                     int pos = getcondition(sb[0], ref Kosul);
@@ -473,7 +473,7 @@ namespace talleto.CalmeTec
                 p2 = Text.Substring(pos + 2, Text.Length - pos - 2);
                 try
                 {
-                    for (int i = 0; i < Dsou.Count<Data_Sources>(); i++)
+                    for (int i = 0; i < Dsou.Count(); i++)
                         if (Dsou[i].TableName == p1)
                             if (
                             (Dsou[i].VariableIsTable && Dsou[i].dt.Columns.IndexOf(p2) >= 0) ||
@@ -525,7 +525,7 @@ namespace talleto.CalmeTec
         /// <returns>The <see cref="bool"/>.</returns>
         private bool GetAVariableValue(ref string Text, bool ResultNumeric)
         {
-            for (int i = 0; i < VCmpts.Count<VariableComponents>(); i++)
+            for (int i = 0; i < VCmpts.Count(); i++)
             {
                 int pos = Text.IndexOf(VCmpts[i].Cname);
                 if ((pos >= 0) && (pos + VCmpts[i].Cname.Length > Text.Length - 1 || !IsBetweenNumbers(Text[pos + VCmpts[i].Cname.Length])))
@@ -744,7 +744,7 @@ namespace talleto.CalmeTec
                     if (j > 0)
                     {
                         string[] s4 = s1.Substring(i + len + 1, j - (i + len + 1)).Split(';');
-                        if (s4.Count<string>() == 3)
+                        if (s4.Count() == 3)
                         {
                             string s5 = DecipherText(s4[0]);
                             int p1 = StrToIntDef(s4[1], 0);
