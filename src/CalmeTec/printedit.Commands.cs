@@ -687,7 +687,7 @@ namespace talleto.CalmeTec
         private void printedit_KeyDown(object sender, KeyEventArgs e)
         {
             // f1 tuşuna basıldı.
-            if (e.KeyValue == 112)
+            if (e.KeyCode == Keys.F1)
             {
                 // Moving focus off the grid commits any cell still being edited before the values
                 // are read.
@@ -805,9 +805,9 @@ namespace talleto.CalmeTec
         {
             int res = 0;
             ListeIndex = -1;
-            // Band 4's DosyaT property names the data source. ListeIndex stays -1 and the result
-            // is 0 when no source has that TableName.
-            string Ds = GetABandProperty(4, DosyaT);
+            // The Liste band's DosyaT property names the data source. ListeIndex stays -1 and the
+            // result is 0 when no source has that TableName.
+            string Ds = GetABandProperty(ListBandNum, DosyaT);
             if (Ds.Length > 0 && Dsou != null && Dsou.Count > 0)
             {
                 for (int i = 0; i < Dsou.Count; i++)
@@ -850,7 +850,7 @@ namespace talleto.CalmeTec
         {
             double res = 0d;
             // Only bands 2, 3 and 7 are summed.
-            for (int i = 1; i <= 7; i++)
+            for (int i = 1; i <= MaxBandNum; i++)
             {
                 if (i == 2 || i == 3 || i == 7)
                     res += GetABandHeight(i);

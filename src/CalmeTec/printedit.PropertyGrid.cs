@@ -143,7 +143,7 @@ namespace talleto.CalmeTec
                     lbl.AccessibleDescription += ("," + DesenT + LBracket.ToString() + CheckGridCell(PG.Rows[15].Cells[1]) + RBracket.ToString());
                     lbl.AccessibleDescription += ("," + YonT + LBracket.ToString() + PG.Rows[16].Cells[1].Value.ToString() + RBracket.ToString());
                     if (AC.Name.Substring(0, 1) == "M")
-                        lbl.Text = PG.Rows[17].Cells[1].Value.ToString();
+                        lbl.Text = PG.Rows[MetinColumn].Cells[1].Value.ToString();
                     if (AC.Name.Substring(0, 1) == "S")
                     {//Sistem Bilgi
                         lbl.AccessibleDescription += ("," + SistemName + LBracket.ToString() + CheckGridCell(PG.Rows[17].Cells[1]) + RBracket.ToString());
@@ -265,10 +265,10 @@ namespace talleto.CalmeTec
                     PG.Rows[5].Cells[1].Value = MF.AltBosluk.ToString();
                     // A combo cell gets a value only when that item exists. A value outside Items
                     // makes the DataGridView raise DataError when it draws the cell.
-                    if (cmbPaper.Items.IndexOf(MF.Sayfa.ToString()) >= 0)
-                        cmbPaper.Value = MF.Sayfa.ToString();
-                    if (cmbSekil.Items.IndexOf(MF.SayfaSekli.ToString()) >= 0)
-                        cmbSekil.Value = MF.SayfaSekli.ToString();
+                    if (cmbPaper.Items.IndexOf(MF.Sayfa) >= 0)
+                        cmbPaper.Value = MF.Sayfa;
+                    if (cmbSekil.Items.IndexOf(MF.SayfaSekli) >= 0)
+                        cmbSekil.Value = MF.SayfaSekli;
                     PG.Rows[8].Cells[1].Value = MF.Sorgular;
                 }
                 else
@@ -424,12 +424,12 @@ namespace talleto.CalmeTec
 
                             if (AC.Name.Substring(0, 1) == "M")
                             { //Metin Bilgisi
-                                // Row 17's caption becomes a button cell, keeping its caption
-                                // text.
+                                // The Metin row's caption becomes a button cell, keeping its
+                                // caption text.
                                 DataGridViewButtonCell but = new DataGridViewButtonCell();
-                                but.Value = PG.Rows[17].Cells[0].Value;
-                                PG.Rows[17].Cells[0] = but;
-                                PG.Rows[17].Cells[1].Value = lbl.Text;
+                                but.Value = PG.Rows[MetinColumn].Cells[0].Value;
+                                PG.Rows[MetinColumn].Cells[0] = but;
+                                PG.Rows[MetinColumn].Cells[1].Value = lbl.Text;
                             }
                             if (AC.Name.Substring(0, 1) == "S")
                             {//Sistem Bilgi

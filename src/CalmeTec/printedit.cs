@@ -494,27 +494,27 @@ namespace talleto.CalmeTec
         {
             MainPanel.SetAutoScrollMargin(0, 0);
 
-            int ih = mmToPixel(MF.Genislik);
-            int dw = mmToPixel(MF.Yukseklik);
+            int SyfW = mmToPixel(MF.Genislik);
+            int SyfH = mmToPixel(MF.Yukseklik);
 
-            MainPanel.AutoScrollMinSize = new Size(ih - 2, dw - 2);
+            MainPanel.AutoScrollMinSize = new Size(SyfW - 2, SyfH - 2);
 
             // Height is set before the scroll bar check below, because whether the vertical bar
             // shows depends on the panel height.
-            if (dw > (PropertyGrid.Bottom - AllComponents.Top))
+            if (SyfH > (PropertyGrid.Bottom - AllComponents.Top))
                 MainPanel.Height = PropertyGrid.Bottom - AllComponents.Top;
             else
-                MainPanel.Height = dw;
+                MainPanel.Height = SyfH;
 
             // When the vertical bar shows, its width plus 2 px is added so the whole page width
             // stays visible beside it.
             int addSize = MainPanel.VerticalScroll.Visible ?
                 SystemInformation.VerticalScrollBarWidth + 2 : 0;
 
-            if ((MainPanel.Left + ih + addSize) > this.Width)
+            if ((MainPanel.Left + SyfW + addSize) > this.Width)
                 MainPanel.Width = this.Width - MainPanel.Left;
             else
-                MainPanel.Width = ih + addSize;
+                MainPanel.Width = SyfW + addSize;
         }
 
         private void RemoveSelectedItems()
@@ -620,7 +620,7 @@ namespace talleto.CalmeTec
             vDevMode.dmSize = (short)Marshal.SizeOf(typeof(DEVMODE));
             EnumDisplaySettings(Screen.PrimaryScreen.DeviceName, -1, ref vDevMode);
             return (double)vDevMode.dmPelsWidth /
-                (double)Screen.PrimaryScreen.Bounds.Width;
+                Screen.PrimaryScreen.Bounds.Width;
         }
 
         /// <summary>
@@ -772,16 +772,16 @@ namespace talleto.CalmeTec
         private ContentAlignment GetAlignment(string AText)
         {
             ContentAlignment Ca = ContentAlignment.MiddleLeft;
-            int[] Aligns =
+            ContentAlignment[] Aligns =
             {
-                (int)ContentAlignment.MiddleLeft,
-                (int)ContentAlignment.MiddleCenter,
-                (int)ContentAlignment.MiddleRight};
+                ContentAlignment.MiddleLeft,
+                ContentAlignment.MiddleCenter,
+                ContentAlignment.MiddleRight};
 
             int j = Alignments.IndexOf(AText);
 
             if (j >= 0 && j <= 2)
-                Ca = (ContentAlignment)Aligns[j];
+                Ca = Aligns[j];
 
             return Ca;
         }
