@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using MySql.Data.MySqlClient;
@@ -60,7 +61,7 @@ namespace talleto.Tests
         {
             string modul = "Test" + Guid.NewGuid().ToString("N").Substring(0, 8);
             printedit pe = Design(modul);
-            var lines = (System.Collections.Generic.List<string>)Helpers.Call(pe, "GetRaporLines");
+            var lines = (List<string>)Helpers.Call(pe, "GetRaporLines");
 
             SaveAs(pe, "Fatura");
             Assert.Equal("Fatura", pe.FormFileName);
@@ -72,7 +73,7 @@ namespace talleto.Tests
 
             printedit other = Helpers.OpenDesigner();
             other.CallAStringProgram(new dbConnection().GetProgramFromDB(pe.DBName, pe.USName, modul, "Fatura"));
-            Assert.Equal(lines, (System.Collections.Generic.List<string>)Helpers.Call(other, "GetRaporLines"));
+            Assert.Equal(lines, (List<string>)Helpers.Call(other, "GetRaporLines"));
 
             Helpers.AddItem(pe, Helpers.Get<Panel>(pe, "Rapor"), pe.MetinName, 20, 400);
             using (new Helpers.Answerer<Form>(f => f.Close()))

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Reflection;
@@ -46,7 +47,6 @@ namespace talleto.Tests
             return null;
         }
 
-
         /// <summary>Adds a band as the "Band" menu's item does; returns it.</summary>
         public static Panel AddBand(printedit pe, string tur)
         {
@@ -63,16 +63,15 @@ namespace talleto.Tests
             return (Label)Get<ACtrlChangedClass>(pe, "ActiveComponent").ACtrl;
         }
 
-
         /// <summary>
         /// Answers the modal windows a job opens: Act gets each new form of type T; any other new
         /// form (a MessageBox) is closed. The texts of all are kept in Messages.
         /// </summary>
         public sealed class Answerer<T> : IDisposable where T : Form
         {
-            public System.Collections.Generic.List<string> Messages = new System.Collections.Generic.List<string>();
+            public List<string> Messages = new List<string>();
             readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer() { Interval = 100 };
-            readonly System.Collections.Generic.HashSet<Form> seen = new System.Collections.Generic.HashSet<Form>();
+            readonly HashSet<Form> seen = new HashSet<Form>();
 
             public Answerer(Action<T> act)
             {
