@@ -1876,7 +1876,6 @@ namespace talleto.CalmeTec
                         fractPart = 256 * fractPart + ntpData[offsetTransmitTime + i];
 
                     ulong milliseconds = (intPart * 1000 + (fractPart * 1000) / 0x100000000L);
-                    s.Close();
 
                     TimeSpan timeSpan = TimeSpan.FromTicks((long)milliseconds * TimeSpan.TicksPerMillisecond);
                     DateTime dateTime = new DateTime(1900, 1, 1);

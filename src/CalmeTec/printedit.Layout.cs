@@ -775,7 +775,7 @@ namespace talleto.CalmeTec
     private string CheckStringValue(Object Value)
     {
       string Result = string.Empty;
-      if (Value is DataGridViewCell) Value = (Value as DataGridViewCell).Value;
+      if (Value is DataGridViewCell) return CheckGridCell(Value as DataGridViewCell);
       if (Value != null) Result = Value.ToString();
       return Result;
     }
